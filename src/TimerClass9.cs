@@ -32,7 +32,7 @@ public bool level_second;
 public Texture objective_level2, objective2;
 public bool nex;
 /// <summary>
-/// Only nex opens the completion panel. next is written but never read here.
+/// nex, set by lateaye, opens the completion panel; next is written but never read here.
 /// </summary>
 public bool next=true;
 public static bool min;
@@ -56,8 +56,8 @@ public static bool GameOver_bool;
 
 	// Update is called once per frame
 	void Update () {
-	// Invoke is queued on every frame that enemyLength is 30. lateaye only sets next, so it does
-	// not open the completion panel.
+	// Invoke is queued on every frame that enemyLength is 30. lateaye sets nex, which opens the
+	// completion panel.
 	if(enemyLength==30)
 		{
 				Invoke("lateaye",2.0f);
@@ -204,7 +204,7 @@ public static bool GameOver_bool;
 	}
 	void lateaye()
 	{
-		next=true;
+		nex=true;
 	}
 
 	void Load() {
