@@ -17,7 +17,7 @@ public static class Host
 		typeof (newtimerlevel10), typeof (newlevel11), typeof (newlevel12), typeof (TimerClass), typeof (TimerClass1),
 		typeof (TimerClass2), typeof (TimerClass9)
 	};
-	static GUISkin skin;
+	static readonly GUISkin skin = new GUISkin { customStyles = Enumerable.Range (0, 46).Select (i => new GUIStyle { name = "" + i }).ToArray () };
 
 	public static void Start (int level)
 	{
@@ -29,7 +29,6 @@ public static class Host
 
 	public static void Build (int level)
 	{
-		skin = new GUISkin { customStyles = Enumerable.Range (0, 46).Select (i => new GUIStyle { name = "" + i }).ToArray () };
 		if (level == 0) {
 			new GameObject ("Menu").AddComponent<Menucomplete> ();
 			return;

@@ -29,13 +29,9 @@ namespace UnityEngine
 		/// <summary>Clears the scene, the clock, the input and the screen size.</summary>
 		public static void Reset ()
 		{
-			objects.Clear ();
-			invokes.Clear ();
-			pendingLevel = -1;
+			ClearScene ();
+			ClearInput ();
 			time = 0;
-			Input.keys.Clear ();
-			Input.buttons.Clear ();
-			Input.clickX = null;
 			GUI.drawn.Clear ();
 			Screen.width = 1280;
 			Screen.height = 720;
@@ -43,11 +39,23 @@ namespace UnityEngine
 
 		public static void LoadLevel (int level)
 		{
+			ClearScene ();
+			Application.loadedLevel = level;
+			sceneBuilder (level);
+		}
+
+		static void ClearScene ()
+		{
 			objects.Clear ();
 			invokes.Clear ();
 			pendingLevel = -1;
-			Application.loadedLevel = level;
-			sceneBuilder (level);
+		}
+
+		static void ClearInput ()
+		{
+			Input.keys.Clear ();
+			Input.buttons.Clear ();
+			Input.clickX = null;
 		}
 
 		public static void Press (KeyCode key)
@@ -71,7 +79,7 @@ namespace UnityEngine
 		{
 			Time.deltaTime = deltaTime;
 			time += deltaTime;
-			var behaviours = objects.ToList ().SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
+			var behaviours = objects.SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
 			foreach (var b in behaviours)
 				if (Live (b) && !b.started) {
 					b.started = true;
@@ -90,9 +98,7 @@ namespace UnityEngine
 			foreach (var b in behaviours)
 				if (Live (b) && b.started)
 					Call (b, "OnGUI");
-			Input.keys.Clear ();
-			Input.buttons.Clear ();
-			Input.clickX = null;
+			ClearInput ();
 			if (pendingLevel >= 0)
 				LoadLevel (pendingLevel);
 		}
