@@ -8,25 +8,28 @@ public class NevMesh : MonoBehaviour {
 	public AnimationClip idle;
 	public AnimationClip run;
 	private NavMeshAgent agent;
+	private RigidbodyConstraints constraints;
 	
 	// Use this for initialization
 	void Start () {
 		agent = GetComponent<NavMeshAgent>();
+		constraints = rigidbody.constraints;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if(!Score.isPausee)
 		{
-			// Called every unpaused frame because the paused branch stops the agent, and it would
-			// otherwise stay stopped.
+			// Called every unpaused frame because the paused branch stops the agent and freezes the
+			// body, and both would otherwise stay so.
 			agent.Resume();
+			rigidbody.constraints = constraints;
 			float dista=Vector3.Distance(safetypoint.position,transform.position);
 			if (dista < 2.0f) 
 			{
 				model.animation[idle.name].wrapMode = WrapMode.Loop;
 				animation.Play(idle.name );
-
+				return;
 			}
 			agent.SetDestination(safetypoint.position);
 			model.animation[run.name].wrapMode = WrapMode.Loop;	

@@ -14,18 +14,20 @@ public class NevMeshInstan : MonoBehaviour {
 	public AnimationClip run;
 	public bool run_bool = true;
 	private NavMeshAgent agent;
+	private RigidbodyConstraints constraints;
 	
 	// Use this for initialization
 	void Start () {
 		
 		agent = GetComponent<NavMeshAgent>();
+		constraints = rigidbody.constraints;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if(!Score.isPausee)
 		{
-
+			rigidbody.constraints = constraints;
 
 
 
@@ -53,6 +55,7 @@ public class NevMeshInstan : MonoBehaviour {
 			}
 			else
 			{
+				agent.Resume();
 				float dista=Vector3.Distance(safetypoint2.position,transform.position);
 				if (dista < 2f) 
 				{
@@ -75,7 +78,7 @@ public class NevMeshInstan : MonoBehaviour {
 		}
 		else
 		{
-			// Pausing stops the agent and sets the run clip's speed to zero.
+			// Pausing stops the agent, sets the run clip's speed to zero and freezes the body.
 			agent.Stop ();
 			animation["run"].speed = 0;
 			rigidbody.constraints= RigidbodyConstraints.FreezeAll;

@@ -164,7 +164,7 @@ public class Newtimer7 : MonoBehaviour {
 			
 		}
 		if (myTimer <= 0f) {
-			if (Status5.died != 12) {
+			if (enemyLength != 36) {
 				
 
 						myTimer = 0f;

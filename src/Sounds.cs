@@ -42,11 +42,12 @@ public class Sounds : MonoBehaviour {
 			sound2.SetActive(false);
 			sound3.SetActive(true);
 		}
-		// Resetting to 0 once past 22.6 s restarts the cycle. Only sound is switched on here; the
-		// others keep their last state until the 5 s window.
+		// Resetting to 0 once past 22.6 s restarts the cycle with sound alone, as Start does.
 		if (soundTime >= 22.6f && soundTime <= 33.5f) {
 			soundTime = 0;
 			sound.SetActive(true);
+			sound1.SetActive(false);
+			sound3.SetActive(false);
 		}
 
 		// Once the matching timer drops below its threshold, soundMenu is switched on and nothing

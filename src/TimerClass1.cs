@@ -92,7 +92,7 @@ public class TimerClass1 : MonoBehaviour {
 
 		GUI.DrawTexture(new Rect(Screen.width*0.1f,Screen.height*0.04f,Screen.width*0.3f,Screen.height*0.06f),time);
         // Invoke is issued again on every OnGUI call for as long as this holds. Each queued call
-        // only sets next to true, so the repeats change nothing.
+        // only sets next to true, and the objective panel drops the ones still pending.
         if (Status5.died == 4  && myTimer > 0)
         {
            
@@ -152,9 +152,10 @@ public class TimerClass1 : MonoBehaviour {
 
 		if (level_second) 
 		{
-			// next is cleared first, so the win panel stops drawing underneath the objective
-			// panel.
+			// next is cleared first and the queued lateaye calls are dropped, so the win panel
+			// stops drawing underneath the objective panel.
 			next = false;
+			CancelInvoke ("lateaye");
 			myTimer = 1;
 			GUI.DrawTexture (new Rect (Screen.width * 0.31f, Screen.height * 0.05f, Screen.width * 0.42f, Screen.height * 0.9f), objective_level2);
 			GUI.DrawTexture(new Rect(Screen.width*0.33f,Screen.height*0.4f,Screen.width*0.3f,Screen.height*0.04f),objective2);

@@ -125,9 +125,8 @@ public class TimerClass2 : MonoBehaviour {
 				}
 				}
 
-		// This loss check uses Status5.died != 4, the same rule as TimerClass1, and does not look
-		// at enemyLength.
-		if (myTimer <= 0 && Status5.died != 4)
+		// A reached kill target holds back the loss while its win waits out the 2 s delay.
+		if (myTimer <= 0 && enemyLength != 3)
 		{
 			Score.haha = false;
 
@@ -156,8 +155,10 @@ public class TimerClass2 : MonoBehaviour {
 				}
 		if (level_second) 
 		{
-			// next is dropped so that only the objective panel is drawn from here on.
+			// next and the queued lateaye calls are dropped so that only the objective panel is
+			// drawn from here on.
 			next = false;
+			CancelInvoke ("lateaye");
 			myTimer = 1;
 			GUI.DrawTexture (new Rect (Screen.width * 0.31f, Screen.height * 0.05f, Screen.width * 0.42f, Screen.height * 0.9f), objective_level2);
 			GUI.DrawTexture (new Rect (Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective2);

@@ -164,8 +164,8 @@ public class TimerClass3 : MonoBehaviour {
             }
         }
 
-        // Status5.died == 6 suppresses the loss for this level.
-        if (myTimer <= 0 && Status5.died != 6) 
+        // A reached kill target holds back the loss while its win waits out the 2 s delay.
+        if (myTimer <= 0 && enemyLength != 6) 
 
 		{
 			myTimer = 0;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Level timer that counts down from 130 seconds. The win comes from ten kills, and the loss is
-/// held back while Status5.died == 8.
+/// held back while that win is pending.
 /// </summary>
 public class TimerClass4 : MonoBehaviour {
 
@@ -161,8 +161,8 @@ public class TimerClass4 : MonoBehaviour {
 		}
      
 
-		// This level holds back the loss only while Status5.died == 8.
-		if (myTimer <= 0 && Status5.died != 8)
+		// A reached kill target holds back the loss while its win waits out the 2 s delay.
+		if (myTimer <= 0 && enemyLength != 10)
 		{
 			myTimer = 0;
             PlayerPrefs.SetInt ("GameOver", 1);

@@ -146,9 +146,8 @@ public class TimerClass5 : MonoBehaviour
 				Application.LoadLevel (0);
 			}
 		}
-		// Once the died counter reaches 10, the fail screen no longer appears even when the timer
-		// is at zero.
-		if (myTimer <= 0 && Status5.died !=10 ) {
+		// A reached kill target holds back the loss while its win waits out the 2 s delay.
+		if (myTimer <= 0 && enemyLength !=15 ) {
 			myTimer = 0;
 			PlayerPrefs.SetInt("GameOver",1);
 			GameOver_bool=true;

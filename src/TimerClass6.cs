@@ -143,8 +143,8 @@ public class TimerClass6 : MonoBehaviour
 				Application.LoadLevel (0);
 			}
 		}
-		// A died value of exactly 12 suppresses the fail screen.
-		if (myTimer <= 0 && Status5.died != 12) {
+		// A reached kill target holds back the loss while its win waits out the 2 s delay.
+		if (myTimer <= 0 && enemyLength != 18) {
 			myTimer = 0;
 			PlayerPrefs.SetInt("GameOver",1);
 			GameOver_bool=true;
@@ -181,7 +181,7 @@ public class TimerClass6 : MonoBehaviour
 			{	
 				Status5.died = 0;
 				// The next scene loads after two seconds. Status5.died is cleared first so the
-				// suppression check starts fresh there.
+				// count starts fresh there.
 				Invoke ("load", 2f);
 			}
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.55f, Screen.width * 0.26f, Screen.height * 0.15f),string.Empty, guiSkin.customStyles [9]))

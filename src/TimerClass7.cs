@@ -141,8 +141,8 @@ public class TimerClass7 : MonoBehaviour
 				Application.LoadLevel (0);
 			}
 		}
-		// A died count of 14 keeps the fail screen hidden even after time runs out.
-		if (myTimer <= 0 && Status5.died != 14) {
+		// A reached kill target holds back the loss while its win waits out the 2 s delay.
+		if (myTimer <= 0 && enemyLength != 24) {
 			myTimer = 0;
 			GameOver_bool=true;
 			hidethetime = true;

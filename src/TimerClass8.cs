@@ -40,6 +40,7 @@ public static bool GameOver_bool;
     {
 		failedonce = true;
 		hidethetime = false;
+		min = false;
 		clearonce=true;
         levelRestart = false;
 		enemyLength=0;
@@ -148,8 +149,8 @@ public static bool GameOver_bool;
 	
 
 		}
-		 // The game-over screen is skipped while Status5.died is 12.
-		 if (myTimer <= 0 && Status5.died!=12)
+		 // A reached kill target holds back the loss while its win waits out the 2 s delay.
+		 if (myTimer <= 0 && enemyLength!=30)
         {
             myTimer = 0;
 			PlayerPrefs.SetInt("GameOver", 1);

@@ -130,8 +130,8 @@ public static bool GameOver_bool;
 	
 
 		}
-		 // The game-over screen is skipped while Status5.died is 14.
-		 if (myTimer <= 0 && Status5.died!=14)
+		 // A reached kill target holds back the loss while its win waits out the 2 s delay.
+		 if (myTimer <= 0 && enemyLength!=30)
         {
             myTimer = 0;
 			// Here GameOver is saved as 0, where TimerClass8 saves 1.
@@ -159,9 +159,10 @@ public static bool GameOver_bool;
 		if(level_second)
 		{
 			next=false;
-				// Clearing nex swaps the completion panel for the objective panel from the next
-				// pass on.
+				// Clearing nex and the queued lateaye calls swaps the completion panel for the
+				// objective panel from the next pass on.
 				nex=false;
+				CancelInvoke("lateaye");
 				myTimer=1f;
 			
 			GUI.DrawTexture( new Rect(Screen.width *0.31f, Screen.height * 0.05f, Screen.width  * 0.42f, Screen.height  * 0.9f) , objective_level2);

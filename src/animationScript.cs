@@ -48,9 +48,8 @@ public class animationScript : MonoBehaviour {
 		transform.position = Vector3.MoveTowards(transform.position , target2.position, step);
 
 		}
-		// This stays true every frame after arrival, so idle is played again and delay is invoked
-		// again each frame.
-		if (transform.position==target2.transform.position)
+		// Only on the frame of arrival, so idle and the delayed death clip are started once.
+		if (counter==2 && transform.position==target2.transform.position)
 		{
 			animation.Stop (fly.name);
 			
@@ -71,7 +70,7 @@ public class animationScript : MonoBehaviour {
 			
 	}
 	/// <summary>
-	/// CancelInvoke clears the delay calls still pending, but Update queues more on the next frame.
+	/// Plays the death clip a second after the arrival at target2.
 	/// </summary>
 	void delay()
 	{

@@ -199,8 +199,8 @@ public class newlevel11 : MonoBehaviour
 
         }
 
-        // A Status5.died value of 12 suppresses the failure screen even at zero time.
-        if (myTimer <= 0&&Status5.died!=12)
+        // A reached kill target holds back the loss while its win waits out the 2 s delay.
+        if (myTimer <= 0&&enemyLength!=50)
         {
 
             // Clamps the timer so it does not keep running negative while the failure screen is

@@ -185,8 +185,8 @@ public class newlevel12 : MonoBehaviour
 
         }
 
-        // The failure screen is skipped whenever Status5.died equals 12.
-        if (myTimer <= 0&&Status5.died!=12)
+        // A reached kill target holds back the loss while its win waits out the 2 s delay.
+        if (myTimer <= 0&&enemyLength!=50)
         {
 
             // Clamping to zero stops the countdown going further negative on the failure screen.

@@ -192,8 +192,8 @@ public class newtimerlevel10 : MonoBehaviour
         }
 
 
-        // Status5.died equal to 12 blocks the failure screen regardless of time.
-        if (myTimer <= 0&&Status5.died!=12)
+        // A reached kill target holds back the loss while its win waits out the 2 s delay.
+        if (myTimer <= 0&&enemyLength!=22)
         {
 
             // Clamps the timer so the shown state stays at zero.

@@ -107,7 +107,7 @@ public class newtimerlevel8 : MonoBehaviour {
         {
             GUI.Label(new Rect(Screen.width*0.30f, Screen.height*0.25f, Screen.width*20, Screen.height*20), "4 Seconds Added", guiSkin.customStyles[15]);
             // This is queued on every GUI pass while min is set. The first call clears it about
-            // three seconds after the label appears.
+            // three seconds after the label appears and drops the rest.
             Invoke("abc", 3f);
         }
             
@@ -147,9 +147,9 @@ public class newtimerlevel8 : MonoBehaviour {
            }
         }
 
-      // The fail screen is skipped while Status5.died equals 12. Only this branch clamps the timer
-      // to 0.
-      if(myTimer <= 0 && Status5.died != 12)
+      // A reached kill target holds back the loss while its win waits out the 2 s delay. Only
+      // this branch clamps the timer to 0.
+      if(myTimer <= 0 && enemyLength != 40)
         {
              myTimer = 0;
 
@@ -206,6 +206,7 @@ public class newtimerlevel8 : MonoBehaviour {
         void abc()
     {
         min = false;
+        CancelInvoke("abc");
     }
 
 public static bool MissionComplete_bool;

@@ -129,6 +129,7 @@ public class LevelTests
 		Assert.True (Drawn ("texture objective_level2 "));
 		Assert.Equal (0, Status5.died);
 		Run ("wait 1.8");
+		Assert.False (Drawn ("texture missioncomplete "));
 		Assert.Equal (level, Application.loadedLevel);
 		Run ("wait 0.3");
 		Assert.Equal (level + 1, Application.loadedLevel);

@@ -23,7 +23,7 @@ public class SceneTests
 		Run ("wait 5");
 		Assert.Equal (new[] { false, true, false, true }, Active ("sound", "sound1", "sound2", "sound3"));
 		Run ("wait 7");
-		Assert.True (Find ("sound").activeSelf);
+		Assert.Equal (new[] { true, false, false, false }, Active ("sound", "sound1", "sound2", "sound3"));
 		Assert.InRange (Find ("Sounds").GetComponent<Sounds> ().soundTime, 0, 1);
 
 		Assert.False (Find ("soundMenu").activeSelf);
@@ -84,18 +84,18 @@ public class SceneTests
 		Run ("key E", "wait 4");
 		Assert.True (animal.transform.position == new Vector3 (188, 0, 10));
 		Assert.Equal (WrapMode.Loop, animal.transform.animation ["idle"].wrapMode);
-		Assert.True (animal.transform.animation.IsPlaying ("run"));
+		Assert.True (animal.transform.animation.IsPlaying ("idle"));
 	}
 
 	[Fact]
 	public void A_shuttling_animal_turns_at_each_safety_point ()
 	{
 		Load (2);
-		Run ("wait 0.1", "shoot", "wait 5.5");
+		Run ("wait 16", "shoot", "wait 5.5");
 		var shuttle = Find ("Animal48").GetComponent<NevMeshInstan> ();
 		Assert.False (shuttle.run_bool);
 		Assert.InRange (shuttle.transform.position.z, 10, 15);
-		Run ("wait 5");
+		Run ("key Escape", "key E", "wait 5");
 		Assert.True (shuttle.run_bool);
 		Assert.InRange (shuttle.transform.position.z, 20, 30);
 	}
@@ -131,13 +131,15 @@ public class SceneTests
 		Assert.True (bird.transform.animation.IsPlaying ("deathAnim"));
 		Run ("wait 8");
 		Assert.True (bird.transform.animation.IsPlaying ("fly"));
-		Run ("wait 5");
+		Run ("wait 3.2");
 		Assert.True (bird.transform.position == new Vector3 (20, 0, 10));
 		Assert.True (bird.transform.animation.IsPlaying ("idle"));
 		int frames = 0;
 		while (!bird.transform.animation.IsPlaying ("deathAnim") && frames++ < 20)
 			Run ("wait 0.1");
 		Assert.InRange (frames, 1, 11);
+		Run ("wait 0.5");
+		Assert.True (bird.transform.animation.IsPlaying ("deathAnim"));
 	}
 
 	[Fact]
