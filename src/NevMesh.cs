@@ -18,7 +18,7 @@ public class NevMesh : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(!Score.isPausee)
+		if(!Score.isPaused)
 		{
 			// Called every unpaused frame because the paused branch stops the agent and freezes the
 			// body, and both would otherwise stay so.

@@ -25,7 +25,7 @@ public class NevMeshInstan : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(!Score.isPausee)
+		if(!Score.isPaused)
 		{
 			rigidbody.constraints = constraints;
 

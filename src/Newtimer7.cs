@@ -94,7 +94,7 @@ public class Newtimer7 : MonoBehaviour {
 
 		// Only the decrement is guarded, so time freezes while paused but the fields below are
 		// still recomputed.
-		if(Score.isPausee==false)
+		if(Score.isPaused==false)
 		myTimer-=Time.deltaTime;
 		isInMyTimer = true;
 		
@@ -170,7 +170,7 @@ public class Newtimer7 : MonoBehaviour {
 						myTimer = 0f;
 						PlayerPrefs.SetInt ("GameOver",1);
 						GameOver_bool = true;	
-						Score.haha = false;	hidethetime = true;
+						Score.canPause = false;	hidethetime = true;
 
 						// Same once-per-scene guard for the fail ad.
 						if (failedonce) {

@@ -10,7 +10,7 @@ public class PatrolBehavior : MonoBehaviour {
 	int current;
 
 	void Update () {
-		if (!Score.isPausee) {
+		if (!Score.isPaused) {
 			transform.position = Vector3.MoveTowards (transform.position, waypoints [current].position, speed * Time.deltaTime);
 			if (transform.position == waypoints [current].position) {
 				current = (current + 1) % waypoints.Length;

@@ -11,8 +11,8 @@ public class Score : MonoBehaviour {
 	/// rather than starting at zero.
 	/// </summary>
 	public static int score;								//counts the score for the ongoing level
-	public static bool isPausee;
-	public static bool haha;
+	public static bool isPaused;
+	public static bool canPause;
 	public Texture pas;
 	public Texture scoree;
 	public Texture kill;
@@ -22,8 +22,8 @@ public class Score : MonoBehaviour {
 	public GUISkin guiSkin;
 
 	void Start () {
-		isPausee = false;
-		haha = true;
+		isPaused = false;
+		canPause = true;
 		previousscore = 0;
 		// Reads the banked total; when the key is absent PlayerPrefs returns 0, so a first run
 		// starts from zero.
@@ -74,13 +74,13 @@ public class Score : MonoBehaviour {
 
 	void OnGUI(){
 		// HUD
-		if (!isPausee) {
-			// haha is cleared by a timer's game-over branch, which hides the pause button and
+		if (!isPaused) {
+			// canPause is cleared by a timer's game-over branch, which hides the pause button and
 			// disables Escape while the fail screen is up.
-			if (haha) {
+			if (canPause) {
 				if (GUI.Button (new Rect (Screen.width * 0.9f, Screen.height * 0.03f, Screen.width * 0.076f, Screen.height * 0.115f), string.Empty, guiSkin.customStyles [31]) ||
 				    Input.GetKeyDown (KeyCode.Escape)) {
-					isPausee = true;
+					isPaused = true;
 					// Only the timers that expose hidethetime are listed; TimerClass, TimerClass1
 					// and TimerClass2 are not touched here.
 					TimerClass3.hidethetime = true;
@@ -169,7 +169,7 @@ public class Score : MonoBehaviour {
 		}
 
 		// Pause Menu
-		if (isPausee) {
+		if (isPaused) {
 			// The pause backdrop covers the whole screen, and the three buttons are drawn on top
 			// of it.
 			GUI.DrawTexture (new Rect (Screen.width * 0, Screen.height * 0, Screen.width, Screen.height), pas);
@@ -222,9 +222,9 @@ public class Score : MonoBehaviour {
 				newtimerlevel10.hidethetime = false;
 				newlevel11.hidethetime = false;
 				newlevel12.hidethetime = false;
-				// isPausee is cleared last. TimerClass.Update reads it to decide whether the
+				// isPaused is cleared last. TimerClass.Update reads it to decide whether the
 				// countdown advances.
-				isPausee = false;
+				isPaused = false;
 			}
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.62f, Screen.width * 0.25f, Screen.height * 0.135f), string.Empty, guiSkin.customStyles [9]) ||
 			    Input.GetKeyDown (KeyCode.M)) {

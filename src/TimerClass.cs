@@ -59,7 +59,7 @@ public class TimerClass : MonoBehaviour {
 
 	void Update (){
 		//plays the game and goes to countdown till 0 if not paused.
-		if (!Score.isPausee) {
+		if (!Score.isPaused) {
 			// The countdown freezes while paused, but the display fields below are still
 			// recomputed every frame.
 			myTimer -= Time.deltaTime;
@@ -117,7 +117,7 @@ public class TimerClass : MonoBehaviour {
 			myTimer = 0;
 			PlayerPrefs.SetInt ("GameOver", 0);
 			// Hides the HUD pause button so the pause menu cannot open over the fail screen.
-			Score.haha = false;
+			Score.canPause = false;
 			cam.SetActive (true);
 			player.SetActive (false);
 			//when level gets over

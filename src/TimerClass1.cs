@@ -57,8 +57,8 @@ public class TimerClass1 : MonoBehaviour {
 
 	void Update()
 	{
-		if (!Score.isPausee) {
-			// The countdown stops while Score.isPausee is set, but the display fields below are
+		if (!Score.isPaused) {
+			// The countdown stops while Score.isPaused is set, but the display fields below are
 			// still refreshed every frame.
 			myTimer -= Time.deltaTime;
 		} 
@@ -122,7 +122,7 @@ public class TimerClass1 : MonoBehaviour {
 	// loss.
 	if (myTimer <= 0 && Status5.died != 4)
 		{
-		Score.haha = false;
+		Score.canPause = false;
 
 		PlayerPrefs.SetInt ("GameOver", 0);
 

@@ -69,7 +69,7 @@ public class TimerClass2 : MonoBehaviour {
 			print ("ayayaaaaaaaaaaaaaa");
 		}
 
-		if (!Score.isPausee) {
+		if (!Score.isPaused) {
 			// Time only drains while the game is not paused. The formatted fields are still
 			// recomputed each frame.
 			myTimer -= Time.deltaTime;
@@ -128,7 +128,7 @@ public class TimerClass2 : MonoBehaviour {
 		// A reached kill target holds back the loss while its win waits out the 2 s delay.
 		if (myTimer <= 0 && enemyLength != 3)
 		{
-			Score.haha = false;
+			Score.canPause = false;
 
 			PlayerPrefs.SetInt ("GameOver", 0);
 

@@ -77,7 +77,7 @@ public class TimerClass3 : MonoBehaviour {
 			Invoke("lateaye", 2.0f);
 		}
 
-		if (!Score.isPausee) {
+		if (!Score.isPaused) {
 			myTimer -= Time.deltaTime;
 		} 
 		isInMyTimer = true;
@@ -170,7 +170,7 @@ public class TimerClass3 : MonoBehaviour {
 		{
 			myTimer = 0;
 			GameOver_bool = true;
-			Score.haha = false;
+			Score.canPause = false;
             hidethetime = true;
             // The loss writes GameOver = 1 here, where TimerClass1 and TimerClass2 write 0.
             PlayerPrefs.SetInt ("GameOver", 1);

@@ -74,7 +74,7 @@ public class TimerClass4 : MonoBehaviour {
 			Invoke("lateaye", 2.0f);
 		}
 
-		if (!Score.isPausee) {
+		if (!Score.isPaused) {
 			myTimer -= Time.deltaTime;
 		} 
 		isInMyTimer = true;
@@ -169,7 +169,7 @@ public class TimerClass4 : MonoBehaviour {
 
             GameOver_bool = true;
             hidethetime = true;
-            Score.haha = false;
+            Score.canPause = false;
 			cam.SetActive(true);
             // Same once-only ad guard as the win path.
             if (failedonce)

@@ -73,7 +73,7 @@ public class TimerClass5 : MonoBehaviour
 		// call only sets next to true, so the repeats do no more than that.
 		if (enemyLength == 15) 
 		{ Invoke ("lateaye", 2); }
-		if (!Score.isPausee)
+		if (!Score.isPaused)
 			myTimer -=Time.deltaTime;
 		isInMyTimer = true;
 		// Casting truncates toward zero, so 125.37 gives 2 minutes, 5 seconds and 37 hundredths.
@@ -152,7 +152,7 @@ public class TimerClass5 : MonoBehaviour
 			PlayerPrefs.SetInt("GameOver",1);
 			GameOver_bool=true;
 			hidethetime = true;
-			Score.haha = false;
+			Score.canPause = false;
 			if (failedonce == true) 
 			{
 				AdsControl.Instance.showAds ();

@@ -72,7 +72,7 @@ public class TimerClass6 : MonoBehaviour
 		// never triggers the clear screen.
 		if (enemyLength == 18) 
 		{ Invoke ("lateaye", 2); }
-		if (!Score.isPausee)
+		if (!Score.isPaused)
 			myTimer -=Time.deltaTime;
 		isInMyTimer = true;
 		minutes = (int)myTimer / 60;
@@ -148,7 +148,7 @@ public class TimerClass6 : MonoBehaviour
 			myTimer = 0;
 			PlayerPrefs.SetInt("GameOver",1);
 			GameOver_bool=true;
-			Score.haha = false;
+			Score.canPause = false;
 			hidethetime = true;
 			// The fail ad shows once per load. failedonce is reset only in Start.
 			if (failedonce == true) 

@@ -73,7 +73,7 @@ public class TimerClass7 : MonoBehaviour
 		// at that value queues one more lateaye.
 		if (enemyLength == 24) 
 		{ Invoke ("lateaye", 2); }
-		if (!Score.isPausee)
+		if (!Score.isPaused)
 			myTimer -=Time.deltaTime;
 		isInMyTimer = true;
 		minutes = (int)myTimer / 60;
@@ -147,7 +147,7 @@ public class TimerClass7 : MonoBehaviour
 			GameOver_bool=true;
 			hidethetime = true;
 			PlayerPrefs.SetInt("GameOver",1);
-			Score.haha = false;
+			Score.canPause = false;
 			cam.SetActive(true);
 			// Shows a single ad per scene load, because this block runs on every GUI event.
 			if (failedonce == true) 

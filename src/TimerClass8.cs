@@ -65,7 +65,7 @@ public static bool GameOver_bool;
 		}
 	 // While paused the clock holds still, but minutes, seconds and fraction are still worked out
 	 // again each frame.
-	 if(!Score.isPausee) 
+	 if(!Score.isPaused) 
 	 {
       myTimer -= Time.deltaTime;
      }
@@ -155,7 +155,7 @@ public static bool GameOver_bool;
             myTimer = 0;
 			PlayerPrefs.SetInt("GameOver", 1);
 			GameOver_bool = true;
-			Score.haha = false;
+			Score.canPause = false;
 			hidethetime = true;
 			// failedonce keeps the game-over ad to one showing per scene load. The branch runs
 			// again every OnGUI pass.

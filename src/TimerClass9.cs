@@ -62,7 +62,7 @@ public static bool GameOver_bool;
 		{
 				Invoke("lateaye",2.0f);
 		}
-	 if(!Score.isPausee) 
+	 if(!Score.isPaused) 
 	 {
       myTimer -= Time.deltaTime;
      }
@@ -136,7 +136,7 @@ public static bool GameOver_bool;
             myTimer = 0;
 			// Here GameOver is saved as 0, where TimerClass8 saves 1.
 			PlayerPrefs.SetInt("GameOver", 0);
-			Score.haha = false;
+			Score.canPause = false;
 			GameOver_bool = true;
 			cam.SetActive(true);
 			player.SetActive(false);

@@ -15,7 +15,7 @@ public class activation_nev : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	  // There is no switch back, so once the attack flag is seen the patrol stays off.
-	  if( !Score.isPausee && FPSInputController.attack)
+	  if( !Score.isPaused && FPSInputController.attack)
       {
           nmesh.enabled = true;
           pbehavior.enabled = false;

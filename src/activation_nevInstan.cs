@@ -12,7 +12,7 @@ public class activation_nevInstan : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if( !Score.isPausee && FPSInputController.attack)
+		if( !Score.isPaused && FPSInputController.attack)
       {
           nmesh.enabled = true;
       }

@@ -64,7 +64,7 @@ public class newlevel11 : MonoBehaviour
 
         // The clock freezes while Score reports a pause. Otherwise time would still run out behind
         // the pause screen.
-        if (!Score.isPausee)
+        if (!Score.isPaused)
         {
             myTimer -= Time.deltaTime;
         }
@@ -209,7 +209,7 @@ public class newlevel11 : MonoBehaviour
 
             PlayerPrefs.SetInt("GameOver", 1);
             GameOver_bool = true;
-            Score.haha = false;
+            Score.canPause = false;
             hidethetime = true;
             // OnGUI repeats every frame, so failedonce keeps the ad to one showing per failure.
             if (failedonce)

@@ -61,7 +61,7 @@ public class newlevel12 : MonoBehaviour
 
 
         // Time stops only while Score reports a pause.
-        if (!Score.isPausee)
+        if (!Score.isPaused)
         {
             myTimer -= Time.deltaTime;
         }
@@ -194,7 +194,7 @@ public class newlevel12 : MonoBehaviour
 
             PlayerPrefs.SetInt("GameOver", 1);
             GameOver_bool = true;
-            Score.haha = false;
+            Score.canPause = false;
             hidethetime = true;
             // Limits the failure ad to one showing, since OnGUI repeats.
             if (failedonce)

@@ -59,8 +59,8 @@ public class newtimerlevel10 : MonoBehaviour
         }
       
 
-        // Pausing through Score.isPausee halts the countdown.
-        if (!Score.isPausee)
+        // Pausing through Score.isPaused halts the countdown.
+        if (!Score.isPaused)
         {
             myTimer -= Time.deltaTime;
         }
@@ -201,7 +201,7 @@ public class newtimerlevel10 : MonoBehaviour
 
             PlayerPrefs.SetInt("GameOver", 1);
             GameOver_bool = true;
-            Score.haha = false;
+            Score.canPause = false;
             hidethetime = true;
             if (failedonce)
             {

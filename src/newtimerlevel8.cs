@@ -69,7 +69,7 @@ public class newtimerlevel8 : MonoBehaviour {
         {
             Invoke("lateaye", 2f);
         }
-        if (Score.isPausee == false)
+        if (Score.isPaused == false)
         {
             myTimer -= Time.deltaTime;
         }
@@ -155,7 +155,7 @@ public class newtimerlevel8 : MonoBehaviour {
 
             PlayerPrefs.SetInt("GameOver", 1);
             GameOver_bool = true;
-            Score.haha = false;
+            Score.canPause = false;
             hidethetime = true;
             if (failedonce == true)
             {

@@ -69,7 +69,7 @@ public class newtimerlevel9 : MonoBehaviour {
         {
             Invoke("lateaye", 2f);
         }
-        if (Score.isPausee == false)
+        if (Score.isPaused == false)
         {
             myTimer -= Time.deltaTime;
         }
@@ -156,7 +156,7 @@ public class newtimerlevel9 : MonoBehaviour {
 
             PlayerPrefs.SetInt("GameOver", 1);
             GameOver_bool = true;
-            Score.haha = false;
+            Score.canPause = false;
             hidethetime = true;
             if (failedonce == true)
             {

@@ -76,11 +76,11 @@ public class LevelTests
 		Assert.True (Drawn ("texture levelfail "));
 		Assert.True ((bool)Static (level, "GameOver_bool"));
 		Assert.Equal (gameOver, PlayerPrefs.GetInt ("GameOver"));
-		Assert.False (Score.haha);
+		Assert.False (Score.canPause);
 		Assert.False (Drawn ("button 31 "));
 		Assert.Equal (adsShown, InterstitialClient.shown - ads);
 		Run ("key Escape");
-		Assert.False (Score.isPausee);
+		Assert.False (Score.isPaused);
 	}
 
 	[Theory]
@@ -182,12 +182,12 @@ public class LevelTests
 		int ads = InterstitialClient.shown;
 		Run ("click 0.93 0.08");
 
-		Assert.True (Score.isPausee);
+		Assert.True (Score.isPaused);
 		Assert.True (TimerClass4.hidethetime);
 		Assert.Equal (1, InterstitialClient.shown - ads);
 		Assert.True (Drawn ("texture pas "));
 		Run ("click 0.5 0.3");
-		Assert.False (Score.isPausee);
+		Assert.False (Score.isPaused);
 		Assert.False (TimerClass4.hidethetime);
 	}
 
