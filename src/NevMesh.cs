@@ -24,8 +24,8 @@ public class NevMesh : MonoBehaviour {
 			// body, and both would otherwise stay so.
 			agent.Resume();
 			rigidbody.constraints = constraints;
-			float dista=Vector3.Distance(safetypoint.position,transform.position);
-			if (dista < 2.0f) 
+			float distance=Vector3.Distance(safetypoint.position,transform.position);
+			if (distance < 2.0f) 
 			{
 				model.animation[idle.name].wrapMode = WrapMode.Loop;
 				animation.Play(idle.name );

@@ -38,8 +38,8 @@ public class NevMeshInstan : MonoBehaviour {
 				
 				
 				agent.Resume();
-				float dista=Vector3.Distance(safetypoint.position,transform.position);
-				if (dista < 2f) 
+				float distance=Vector3.Distance(safetypoint.position,transform.position);
+				if (distance < 2f) 
 				{
 
 					run_bool = false;
@@ -56,8 +56,8 @@ public class NevMeshInstan : MonoBehaviour {
 			else
 			{
 				agent.Resume();
-				float dista=Vector3.Distance(safetypoint2.position,transform.position);
-				if (dista < 2f) 
+				float distance=Vector3.Distance(safetypoint2.position,transform.position);
+				if (distance < 2f) 
 				{
 
 					run_bool = true;
