@@ -60,12 +60,12 @@ public class Newtimer7 : MonoBehaviour {
 		levelRestart = false;
 		enemyLength = 0;
 		next = false;
-		this.player.SetActive (true);
+		player.SetActive (true);
 
-		this.cam.SetActive(false);
-		this.minutes = 0;
-		this.seconds = 0;
-		this.fraction = 0;
+		cam.SetActive(false);
+		minutes = 0;
+		seconds = 0;
+		fraction = 0;
 		// 170 seconds shows as 02:50:00.
 		myTimer = 170f;
 		MissionComplete_bool = false;
@@ -99,9 +99,9 @@ public class Newtimer7 : MonoBehaviour {
 		isInMyTimer = true;
 		
 		// Example: 125.5 gives 2 minutes, 5 seconds and fraction 50, shown as 02:05:50.
-		this.minutes=(int) myTimer / 60;
-		this.seconds=(int) myTimer % 60;
-		this.fraction=(int) (myTimer * 100) % 100;
+		minutes=(int) myTimer / 60;
+		seconds=(int) myTimer % 60;
+		fraction=(int) (myTimer * 100) % 100;
 		if (Input.GetKey (KeyCode.Z)) {		
 						// The index keeps shots from overwriting each other. A factor of 2 saves
 						// at twice the screen resolution.
@@ -177,8 +177,8 @@ public class Newtimer7 : MonoBehaviour {
 								AdsControl.Instance.showAds();
 								failedonce = false;
 						} 
-						this.cam.SetActive (true);	
-						this.player.SetActive (false);
+						cam.SetActive (true);	
+						player.SetActive (false);
 
 						GUI.DrawTexture (new Rect (Screen.width * 0.0f, Screen.height * 0.0f, Screen.width, Screen.height), levelfail);	
 						if (GUI.Button (new Rect (Screen.width * .39f, Screen.height * 0.30f, Screen.width * 0.25f, Screen.height * 0.15f), string.Empty, guiSkin.customStyles [10])) {
@@ -204,7 +204,6 @@ public class Newtimer7 : MonoBehaviour {
 				}
 		if (level_second) {
 			next = false;
-			next = false;
 			myTimer = 1f;
 
 			
@@ -223,7 +222,7 @@ public class Newtimer7 : MonoBehaviour {
 		}
 
 		if (hidethetime == false) {
-						textTime = string.Format ("{0:00}:{1:00}:{2:00}", this.minutes, this.seconds, this.fraction);
+						textTime = string.Format ("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
 						GUI.Label (new Rect (Screen.width * 0.1f, Screen.height * 0.06f, Screen.width * 2, Screen.height * 2), textTime, guiSkin.customStyles [15]);
 				}
 		

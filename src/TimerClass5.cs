@@ -132,7 +132,7 @@ public class TimerClass5 : MonoBehaviour
 			}
 			cam.SetActive(true);
 			player.SetActive (false);
-			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, (float)Screen.width,(float)Screen.height), missioncomplete);
+			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, Screen.width,Screen.height), missioncomplete);
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.3f, Screen.width * 0.25f, Screen.height * 0.15f),string.Empty, guiSkin.customStyles [11]))
 			{	
 				Status5.died = 0;
@@ -160,7 +160,7 @@ public class TimerClass5 : MonoBehaviour
 			}
 			cam.SetActive(true);
 			player.SetActive (false);
-			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, (float)Screen.width,(float)Screen.height), levelfail);
+			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, Screen.width,Screen.height), levelfail);
 
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.3f, Screen.width * 0.25f, Screen.height * 0.15f), string.Empty, guiSkin.customStyles [10]))
 			{
@@ -177,7 +177,6 @@ public class TimerClass5 : MonoBehaviour
 		}
 		if (level_second == true) 
 		{
-			next = false;
 			next = false;
 			// Holding the timer at 1 keeps the countdown from failing the level while the
 			// objective panel is shown.

@@ -131,7 +131,7 @@ public class TimerClass6 : MonoBehaviour
 			myTimer=1;
 			cam.SetActive(true);
 			player.SetActive (false);
-			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, (float)Screen.width,(float)Screen.height), missioncomplete);
+			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, Screen.width,Screen.height), missioncomplete);
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.3f, Screen.width * 0.25f, Screen.height * 0.15f),string.Empty, guiSkin.customStyles [11]))
 			{	
 				Status5.died = 0;
@@ -158,7 +158,7 @@ public class TimerClass6 : MonoBehaviour
 			}
 			cam.SetActive(true);
 			player.SetActive (false);
-			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, (float)Screen.width,(float)Screen.height), levelfail);
+			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, Screen.width,Screen.height), levelfail);
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.3f, Screen.width * 0.25f, Screen.height * 0.15f), string.Empty, guiSkin.customStyles [10]))
 			{
 				levelRestart = true;
@@ -172,7 +172,6 @@ public class TimerClass6 : MonoBehaviour
 		}
 		if (level_second == true) 
 		{
-			next = false;
 			next = false;
 			myTimer=1;
 			GUI.DrawTexture (new Rect (Screen.width * 0.31f, Screen.height * 0.05f, Screen.width * 0.42f, Screen.height * 0.9f), objective_level2);

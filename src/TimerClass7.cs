@@ -129,7 +129,7 @@ public class TimerClass7 : MonoBehaviour
 			}
 			cam.SetActive(true);
 			player.SetActive (false);
-			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, (float)Screen.width,(float)Screen.height), missioncomplete);
+			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, Screen.width,Screen.height), missioncomplete);
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.3f, Screen.width * 0.25f, Screen.height * 0.15f),string.Empty, guiSkin.customStyles [11]))
 			{	
 				Status5.died = 0;
@@ -156,7 +156,7 @@ public class TimerClass7 : MonoBehaviour
 				failedonce = false;
 			}
 			player.SetActive (false);
-			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, (float)Screen.width,(float)Screen.height), levelfail);
+			GUI.DrawTexture (new Rect (Screen.width * 0.00f, Screen.height * 0.0f, Screen.width,Screen.height), levelfail);
 			GUI.DrawTexture (new Rect (Screen.width * 0.34f, Screen.height * 0.37f, Screen.width * 0.3f, Screen.height * 0.1f), levelfail1);
 			if (GUI.Button (new Rect (Screen.width * 0.39f, Screen.height * 0.3f, Screen.width * 0.25f, Screen.height * 0.15f),string.Empty, guiSkin.customStyles [10]))
 			{
@@ -173,7 +173,6 @@ public class TimerClass7 : MonoBehaviour
 		}
 		if (level_second == true) 
 		{
-			next = false;
 			next = false;
 			// Fixing the timer at 1 blocks the time-out branch while this panel is drawn.
 			myTimer=1;

@@ -186,7 +186,6 @@ public static bool GameOver_bool;
 		if(level_second)
 		{
 			next=false;
-				next=false;
 				myTimer=1f;
 			
 			GUI.DrawTexture( new Rect(Screen.width *0.31f, Screen.height * 0.05f, Screen.width  * 0.42f, Screen.height  * 0.9f) , objective_level2);

@@ -172,7 +172,7 @@ public class newlevel12 : MonoBehaviour
             player.SetActive(false);
 
 
-            GUI.DrawTexture(new Rect(Screen.width * -0.0f, Screen.height * 0.0f, Screen.width, Screen.height), missioncomplete);
+            GUI.DrawTexture(new Rect(Screen.width * 0.0f, Screen.height * 0.0f, Screen.width, Screen.height), missioncomplete);
 
 
             if (GUI.Button(new Rect(Screen.width * 0.39f, Screen.height * .43f, Screen.width * 0.25f, Screen.height * 0.15f), string.Empty, guiSkin.customStyles[9]))
@@ -208,7 +208,7 @@ public class newlevel12 : MonoBehaviour
 
 
 
-            GUI.DrawTexture(new Rect(Screen.width * -0f, Screen.height * 0.0f, Screen.width, Screen.height), levelfail);
+            GUI.DrawTexture(new Rect(Screen.width * 0f, Screen.height * 0.0f, Screen.width, Screen.height), levelfail);
 
 
 
@@ -232,7 +232,6 @@ public class newlevel12 : MonoBehaviour
         // closed.
         if (level_second == true)
         {
-            next = false;
             next = false;
             myTimer = 1f;
             GUI.DrawTexture(new Rect(Screen.width * 0.31f, Screen.height * 0.05f, Screen.width * 0.42f, Screen.height * .9f), objective_level2);

@@ -171,7 +171,7 @@ public class newtimerlevel10 : MonoBehaviour
             player.SetActive(false);
 
 
-            GUI.DrawTexture(new Rect(Screen.width * -0.0f, Screen.height * 0.0f, Screen.width, Screen.height), missioncomplete);
+            GUI.DrawTexture(new Rect(Screen.width * 0.0f, Screen.height * 0.0f, Screen.width, Screen.height), missioncomplete);
 
 
             if (GUI.Button(new Rect(Screen.width * 0.39f, Screen.height * .3f, Screen.width * 0.25f, Screen.height * 0.15f), string.Empty, guiSkin.customStyles[11]))
@@ -214,7 +214,7 @@ public class newtimerlevel10 : MonoBehaviour
 
 
 
-            GUI.DrawTexture(new Rect(Screen.width * -0f, Screen.height * 0.0f, Screen.width, Screen.height), levelfail);
+            GUI.DrawTexture(new Rect(Screen.width * 0f, Screen.height * 0.0f, Screen.width, Screen.height), levelfail);
 
 
 
@@ -238,7 +238,6 @@ public class newtimerlevel10 : MonoBehaviour
         // screen appears.
         if (level_second == true)
         {
-            next = false;
             next = false;
             myTimer = 1f;
             GUI.DrawTexture(new Rect(Screen.width * 0.31f, Screen.height * 0.05f, Screen.width * 0.42f, Screen.height * .9f), objective_level2);

@@ -182,7 +182,6 @@ public class newtimerlevel8 : MonoBehaviour {
            {
 
             next = false;
-            next = false;
         	// Keeps the countdown away from zero while the objective panel is shown.
         	myTimer = 1;
 

@@ -183,7 +183,6 @@ public class newtimerlevel9 : MonoBehaviour {
            {
 
             next = false;
-            next = false;
         	// Keeps the countdown away from zero while the objective panel is shown.
         	myTimer = 1;
 
